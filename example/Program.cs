@@ -13,8 +13,8 @@ public static class Program {
 	public static void Main() {
 		Player.Open(Build);
 		Frame(0);
-		for (string line; (line = Console.ReadLine()) != null && line.Trim() != "quit";)
-			Run(line.Trim());
+		for (string line; (line = Console.ReadLine()?.Trim()) != null && line != "quit";)
+			Run(line);
 		PlayerPrefs.Save();
 	}
 

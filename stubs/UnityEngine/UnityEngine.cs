@@ -155,7 +155,6 @@ namespace UnityEngine {
 		static Dictionary<string, int> prefs;
 
 		public static string path {
-			get => file;
 			set { file = value; prefs = null; }
 		}
 
