@@ -146,6 +146,8 @@ public class Jobs : IDisposable {
 		Assert.DoesNotContain("coin ", active[3]);
 		Assert.All(active[1..], l => Assert.Contains(" Canvas1 DontdestroythisgameObject", l));
 		Assert.Equal(3, output.Split("PlayOneShot: shatter_sound 1\n").Length - 1);
+		Play("wait 3", "resumebuttoni", "bronzepackbutton", "lvl3", "questionwrong", "questionwrong", "questionwrong", "questionwrong", "questionright");
+		Assert.Equal((0, 0), (Questionmanager.coins, qm.qd_3));
 	}
 
 	[Fact]
@@ -194,6 +196,8 @@ public class Jobs : IDisposable {
 		Assert.Equal(0, qm.questionnumber);
 		Assert.False(On(qm.Canvas1));
 		Assert.True(On(qm.Begincanvas));
+		Play("wait 3", "resumebuttoni", "bronzepackbutton", "lvl2", "key Escape");
+		Assert.False(On(qm.Canvas2));
 	}
 
 	[Fact]
