@@ -1027,66 +1027,7 @@ public class Questionmanager : MonoBehaviour {
 		}
 
 		if(questionnumber == 0){
-			Canvas1.SetActive(false);
-			Canvas2.SetActive(false);
-			Canvas3.SetActive(false);
-			Canvas4.SetActive(false);
-			Canvas5.SetActive(false);
-			Canvas6.SetActive(false);
-			Canvas7.SetActive(false);
-			Canvas8.SetActive(false);
-			Canvas9.SetActive(false);
-			Canvas10.SetActive(false);
-			Canvas11.SetActive(false);
-			Canvas12.SetActive(false);
-			Canvas13.SetActive(false);
-			Canvas14.SetActive(false);
-			Canvas15.SetActive(false);
-			Canvas16.SetActive(false);
-			Canvas17.SetActive(false);
-			Canvas18.SetActive(false);
-			Canvas19.SetActive(false);
-			Canvas20.SetActive(false);
-			Canvas21.SetActive(false);
-			Canvas22.SetActive(false);
-			Canvas23.SetActive(false);
-			Canvas24.SetActive(false);
-			Canvas25.SetActive(false);
-			Canvas26.SetActive(false);
-			Canvas27.SetActive(false);
-			Canvas28.SetActive(false);
-			Canvas29.SetActive(false);
-			Canvas30.SetActive(false);
-			Canvas31.SetActive(false);
-			Canvas32.SetActive(false);
-			Canvas33.SetActive(false);
-			Canvas34.SetActive(false);
-			Canvas35.SetActive(false);
-			Canvas36.SetActive(false);
-			Canvas37.SetActive(false);
-			Canvas38.SetActive(false);
-			Canvas39.SetActive(false);
-			Canvas40.SetActive(false);
-			Canvas41.SetActive(false);
-			Canvas42.SetActive(false);
-			Canvas43.SetActive(false);
-			Canvas44.SetActive(false);
-			Canvas45.SetActive(false);
-			Canvas46.SetActive(false);
-			Canvas47.SetActive(false);
-			Canvas48.SetActive(false);
-			Canvas49.SetActive(false);
-			Canvas50.SetActive(false);
-			Canvas51.SetActive(false);
-			Canvas52.SetActive(false);
-			Canvas53.SetActive(false);
-			Canvas54.SetActive(false);
-			Canvas55.SetActive(false);
-			Canvas56.SetActive(false);
-			Canvas57.SetActive(false);
-			Canvas58.SetActive(false);
-			Canvas59.SetActive(false);
-			Canvas60.SetActive(false);
+			hidequestions();
 
 		}
 		if(questionnumber == 1){
@@ -1770,6 +1711,10 @@ public class Questionmanager : MonoBehaviour {
 			thisquestioncoins = thisquestioncoins - 1;
 		}
 		audio.PlayOneShot(shatter_sound, shattervolume);
+		hidequestions();
+	}
+
+	void hidequestions(){
 		Canvas1.SetActive(false);
 		Canvas2.SetActive(false);
 		Canvas3.SetActive(false);
